@@ -1,5 +1,4 @@
 using Core.SBO.Interfaces;
-using Core.SBO.Models;
 using Core.Security.Attributes;
 using SAPbobsCOM;
 using System.Runtime.Serialization;

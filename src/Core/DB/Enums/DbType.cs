@@ -1,0 +1,6 @@
+namespace Core.DB.Enums
+{
+    public enum DbType
+    {
+    }
+}

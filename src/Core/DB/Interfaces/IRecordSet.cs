@@ -1,0 +1,8 @@
+using System;
+
+namespace Core.DB.Interfaces
+{
+    public interface IRecordSet : IDisposable
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Core.DB.Interfaces
+{
+    public interface IScriptParamData
+    {
+    }
+}

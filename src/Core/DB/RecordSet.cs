@@ -1,0 +1,6 @@
+namespace Core.DB
+{
+    public abstract class RecordSet
+    {
+    }
+}

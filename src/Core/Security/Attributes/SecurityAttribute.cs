@@ -1,0 +1,11 @@
+using System;
+
+namespace Core.Security.Attributes
+{
+    public class SecurityAttribute : Attribute
+    {
+        public SecurityAttribute(bool secured)
+        {
+        }
+    }
+}

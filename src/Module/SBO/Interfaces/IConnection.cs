@@ -1,0 +1,6 @@
+namespace Module.SBO.Interfaces
+{
+    public interface IConnection
+    {
+    }
+}
