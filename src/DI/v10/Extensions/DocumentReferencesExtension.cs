@@ -8,9 +8,9 @@ namespace Modules.SBO.DI.v10.Extensions
         public static void AddExternalReferenceInformation(this Document_DocumentReferences @this, string extDocNumber, string remarks, DateTime? date = null)
         {
             @this.Add();
-            var dt = @this.LineNumber;
+            var addedLine = @this.LineNumber;
             date ??= DateTime.Today;
-            for (var i = 0; i < dt; i++)
+            for (var i = 0; i < addedLine; i++)
             {
                 try
                 {
