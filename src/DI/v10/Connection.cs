@@ -22,8 +22,7 @@ namespace Modules.SBO.DI.v10
             DI.Password = login.Password;
             DI.language = BoSuppLangs.ln_English_Gb;
 
-            int result = DI.Connect();
-            if (result != 0)
+            if (DI.Connect() != 0)
             {
                 throw new COMException(DI.GetLastErrorDescription());
             }

@@ -20,8 +20,7 @@ namespace Modules.SBO.DI.v10.Extensions
                         break;
                     }
 
-                    var issueDate = @this.IssueDate.Date;
-                    if (issueDate != date || !@this.Remark.Equals(remarks, StringComparison.InvariantCultureIgnoreCase))
+                    if (@this.IssueDate.Date != date || !@this.Remark.Equals(remarks, StringComparison.InvariantCultureIgnoreCase))
                     {
                         continue;
                     }
