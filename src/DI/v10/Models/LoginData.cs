@@ -47,7 +47,7 @@ namespace Modules.SBO.DI.v10.Models
 
         public override string ToString()
         {
-            return $"{UserName}({BoDataServerType.ToString()}){SldServer}.{CompanyDb}";
+            return $"{UserName}({BoDataServerType}){SldServer}.{CompanyDb}";
         }
     }
 }
