@@ -1,8 +1,6 @@
 using Core.DB.Enums;
 using Core.DB.Interfaces;
 using Module.SBO.Interfaces;
-using System.Linq.Expressions;
-using Core;
 using System;
 using SAPbobsCOM;
 using System.Runtime.Versioning;
